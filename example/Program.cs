@@ -38,6 +38,10 @@ GameObject zone = Make("TraceZone");
 TracePhisics trace = zone.AddComponent<TracePhisics>();
 trace.WStifnesForward = trace.WStifnesFriction = 0.5f;
 Collider player = Make("Player", "Player").AddComponent<Collider>();
+string Grip(WheelCollider wheel)
+{
+	return "forward " + wheel.forwardFriction.stiffness + ", sideways " + wheel.sidewaysFriction.stiffness;
+}
 WheelCollider[] wheels = { Make("FrontWheel", "WheelF").AddComponent<WheelCollider>(), Make("RearWheel", "WheelR").AddComponent<WheelCollider>() };
 
 Collider Bot(string name)
@@ -49,24 +53,27 @@ Collider Bot(string name)
 	return bot.AddComponent<Collider>();
 }
 Collider[] bots = { Bot("Red"), Bot("Blue") };
+void PrintRiding()
+{
+	foreach (Collider bot in bots)
+		Console.WriteLine(bot.gameObject.name + " may ride: " + bot.GetComponent<CarController>().canRide);
+}
 GameObject finishLine = Make("FinishLine");
 finishLine.AddComponent<BotCheckpoint>();
 
 foreach (GameObject gameObject in scene)
 	gameObject.SendMessage("Start");
 Console.WriteLine("Rounds view: " + roundsView.text);
-foreach (Collider bot in bots)
-	Console.WriteLine(bot.gameObject.name + " may ride: " + bot.GetComponent<CarController>().canRide);
+PrintRiding();
 BotChecker.Begin();
-foreach (Collider bot in bots)
-	Console.WriteLine(bot.gameObject.name + " may ride: " + bot.GetComponent<CarController>().canRide);
+PrintRiding();
 
 foreach (WheelCollider wheel in wheels)
 {
 	zone.SendMessage("OnTriggerEnter", wheel);
-	Console.WriteLine(wheel.tag + " in the zone: forward " + wheel.forwardFriction.stiffness + ", sideways " + wheel.sidewaysFriction.stiffness);
+	Console.WriteLine(wheel.tag + " in the zone: " + Grip(wheel));
 	zone.SendMessage("OnTriggerExit", wheel);
-	Console.WriteLine(wheel.tag + " after it: forward " + wheel.forwardFriction.stiffness + ", sideways " + wheel.sidewaysFriction.stiffness);
+	Console.WriteLine(wheel.tag + " after it: " + Grip(wheel));
 }
 
 // Red crosses the line ahead of the player each round, Blue behind.
