@@ -1,5 +1,6 @@
 // Stand-in for the Google Mobile Ads plug-in. There is no ad network here: an ad loads at once,
-// and Show prints which ad unit's interstitial it showed; each interstitial shows once.
+// and Show prints which ad unit's interstitial it showed; each interstitial shows once, and never
+// after Destroy.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -33,6 +34,11 @@ namespace GoogleMobileAds.Api
 		public bool IsLoaded()
 		{
 			return _loaded;
+		}
+
+		public void Destroy()
+		{
+			_loaded = false;
 		}
 
 		public void Show()

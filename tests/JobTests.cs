@@ -15,6 +15,12 @@ public class JobTests
 		component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(component, value);
 	}
 
+	// Empties a static field, as a fresh scene has it.
+	static void Clear(Type type, string field)
+	{
+		type.GetField(field, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+	}
+
 	static (float, float) Grip(WheelCollider wheel)
 	{
 		return (wheel.forwardFriction.stiffness, wheel.sidewaysFriction.stiffness);
@@ -84,6 +90,9 @@ public class JobTests
 	[Fact]
 	public void BotsRideOnlyAfterBegin()
 	{
+		// A scene without bots.
+		Clear(typeof(BotChecker), "StartGame");
+		BotChecker.Begin();
 		CarController[] cars = new CarController[2];
 		for (int i = 0; i < 2; i++)
 		{
@@ -136,6 +145,8 @@ public class JobTests
 		TextWriter console = Console.Out;
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
+		Clear(typeof(Ads), "interstitial");
+		Ads.ShowAd();
 		Ads.RequestInterstitial();
 		Ads.ShowAd();
 		Ads.ShowAd();
@@ -146,6 +157,8 @@ public class JobTests
 	[Fact]
 	public void VideoAdsAnswersWhetherItShowedTheAd()
 	{
+		Clear(typeof(VideoAds), "interstitial");
+		Assert.False(VideoAds.ShowAd());
 		VideoAds.RequestInterstitial();
 		Assert.True(VideoAds.ShowAd());
 		Assert.False(VideoAds.ShowAd());

@@ -8,11 +8,13 @@ public static class Ads
 	public static string adUnitId { get; private set;}
 	
 	/// <summary>
-	/// Each call replaces the held interstitial and starts a fresh load.
+	/// Each call destroys the held interstitial and starts a fresh load.
 	/// </summary>
 	public static void RequestInterstitial()
 	{
 		adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
+		if (interstitial != null)
+			interstitial.Destroy();
 		// Initialize an InterstitialAd.
 		interstitial = new InterstitialAd(adUnitId);
 		
@@ -27,7 +29,7 @@ public static class Ads
 	public static void ShowAd()
 	{
 		// Does nothing if loading hasn't finished.
-		if (interstitial.IsLoaded())
+		if (interstitial != null && interstitial.IsLoaded())
 		{
 			interstitial.Show();
 		}

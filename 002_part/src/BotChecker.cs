@@ -25,8 +25,14 @@ public class BotChecker : MonoBehaviour {
 		_controle.canRide = true;
 	}
 
+	void OnDestroy()
+	{
+		StartGame -= StartPlaying;
+	}
+
 	public static void Begin()
 	{
-		StartGame();
+		if (StartGame != null)
+			StartGame();
 	}
 }

@@ -9,11 +9,13 @@ public static class VideoAds
 	public static string adUnitId { get; private set;}
 	
 	/// <summary>
-	/// Replaces any earlier ad and starts loading a new one.
+	/// Destroys any earlier ad and starts loading a new one.
 	/// </summary>
 	public static void RequestInterstitial()
 	{
 		adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/YYYYYYYYYY";
+		if (interstitial != null)
+			interstitial.Destroy();
 		// Initialize an InterstitialAd.
 		interstitial = new InterstitialAd(adUnitId);
 		
@@ -30,7 +32,7 @@ public static class VideoAds
 	/// </summary>
 	public static bool ShowAd()
 	{
-		if (interstitial.IsLoaded())
+		if (interstitial != null && interstitial.IsLoaded())
 		{
 			interstitial.Show();
 			return true;
