@@ -33,29 +33,29 @@ public class TracePhisics : MonoBehaviour
 		Debug.Log("ON");
 		// Only colliders tagged exactly "WheelF" or "WheelR" are changed; any other collider
 		// entering the zone only logs and is left alone.
-		if (object.Equals(col.tag, "WheelF"))
+		if (col.tag == "WheelF")
 		{
 			float stiffness = this.FStifnesForward;
 			// WheelFrictionCurve is a struct, so this is a copy; changing its stiffness does
 			// nothing until the whole curve is assigned back to the wheel on the next line.
-			WheelFrictionCurve forwardFriction = ((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).forwardFriction;
+			WheelFrictionCurve forwardFriction = col.GetComponent<WheelCollider>().forwardFriction;
 			forwardFriction.stiffness = stiffness;
-			((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).forwardFriction = forwardFriction;
+			col.GetComponent<WheelCollider>().forwardFriction = forwardFriction;
 			float stiffness2 = this.FStifnesFriction;
-			WheelFrictionCurve sidewaysFriction = ((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).sidewaysFriction;
+			WheelFrictionCurve sidewaysFriction = col.GetComponent<WheelCollider>().sidewaysFriction;
 			sidewaysFriction.stiffness = stiffness2;
-			((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).sidewaysFriction = sidewaysFriction;
+			col.GetComponent<WheelCollider>().sidewaysFriction = sidewaysFriction;
 		}
-		else if (object.Equals(col.tag, "WheelR"))
+		else if (col.tag == "WheelR")
 		{
 			float stiffness3 = this.WStifnesForward;
-			WheelFrictionCurve forwardFriction2 = ((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).forwardFriction;
+			WheelFrictionCurve forwardFriction2 = col.GetComponent<WheelCollider>().forwardFriction;
 			forwardFriction2.stiffness = stiffness3;
-			((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).forwardFriction = forwardFriction2;
+			col.GetComponent<WheelCollider>().forwardFriction = forwardFriction2;
 			float stiffness4 = this.WStifnesFriction;
-			WheelFrictionCurve sidewaysFriction2 = ((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).sidewaysFriction;
+			WheelFrictionCurve sidewaysFriction2 = col.GetComponent<WheelCollider>().sidewaysFriction;
 			sidewaysFriction2.stiffness = stiffness4;
-			((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).sidewaysFriction = sidewaysFriction2;
+			col.GetComponent<WheelCollider>().sidewaysFriction = sidewaysFriction2;
 		}
 	}
 
@@ -65,27 +65,27 @@ public class TracePhisics : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerExit(Collider col)
 	{
-		if (object.Equals(col.tag, "WheelF"))
+		if (col.tag == "WheelF")
 		{
 			float stiffness = this.FStifnesForwardNormal;
-			WheelFrictionCurve forwardFriction = ((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).forwardFriction;
+			WheelFrictionCurve forwardFriction = col.GetComponent<WheelCollider>().forwardFriction;
 			forwardFriction.stiffness = stiffness;
-			((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).forwardFriction = forwardFriction;
+			col.GetComponent<WheelCollider>().forwardFriction = forwardFriction;
 			float stiffness2 = this.FStifnesFrictionNormal;
-			WheelFrictionCurve sidewaysFriction = ((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).sidewaysFriction;
+			WheelFrictionCurve sidewaysFriction = col.GetComponent<WheelCollider>().sidewaysFriction;
 			sidewaysFriction.stiffness = stiffness2;
-			((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).sidewaysFriction = sidewaysFriction;
+			col.GetComponent<WheelCollider>().sidewaysFriction = sidewaysFriction;
 		}
-		else if (object.Equals(col.tag, "WheelR"))
+		else if (col.tag == "WheelR")
 		{
 			float stiffness3 = this.WStifnesForwardNormal;
-			WheelFrictionCurve forwardFriction2 = ((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).forwardFriction;
+			WheelFrictionCurve forwardFriction2 = col.GetComponent<WheelCollider>().forwardFriction;
 			forwardFriction2.stiffness = stiffness3;
-			((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).forwardFriction = forwardFriction2;
+			col.GetComponent<WheelCollider>().forwardFriction = forwardFriction2;
 			float stiffness4 = this.WStifnesFrictionNormal;
-			WheelFrictionCurve sidewaysFriction2 = ((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).sidewaysFriction;
+			WheelFrictionCurve sidewaysFriction2 = col.GetComponent<WheelCollider>().sidewaysFriction;
 			sidewaysFriction2.stiffness = stiffness4;
-			((col.GetComponent(typeof(WheelCollider)) as WheelCollider)).sidewaysFriction = sidewaysFriction2;
+			col.GetComponent<WheelCollider>().sidewaysFriction = sidewaysFriction2;
 		}
 	}
 

@@ -63,14 +63,9 @@ namespace UnityEngine
 			get { return gameObject.tag; }
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
-		}
-
 		public T GetComponent<T>() where T : Component
 		{
-			return (T)GetComponent(typeof(T));
+			return (T)gameObject.GetComponent(typeof(T));
 		}
 	}
 
